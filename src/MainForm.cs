@@ -396,10 +396,13 @@ namespace FieldsMappingService
                 return null;
             }
 
-            // Always switches to the first provider, whatever was selected. This fires the
+            // Takes the first provider only when none is selected. Selecting it fires the
             // provider handler, which fills the mapping combo with all fields before the caller
             // replaces them with the filtered ones.
-            comboBoxProviders.SelectedIndex = 0;
+            if (ifp == null)
+            {
+                comboBoxProviders.SelectedIndex = 0;
+            }
             ifp = (IFieldProvider)ComboUtils.SelectedTag(comboBoxProviders);
 
             List<FieldDefinition>
