@@ -343,6 +343,17 @@ namespace FieldsMappingService
 
             if (selected.Tag != null && selected.Tag is FieldMap)
             {
+                // As in Add, an item must be selected in each box, or an empty value would be saved.
+                if (comboBoxFieldName.SelectedIndex == -1 ||
+                    comboBoxMapping.SelectedIndex == -1 ||
+                    comboBoxProviders.SelectedIndex == -1)
+                {
+                    MessageBox.Show("Each dropdown list must contain a value to change a mapping.  Please select a value for each item and click Change again.",
+                        "Field Mapping", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                    return;
+                }
+
                 FieldMap fieldMap = (FieldMap)selected.Tag;
                 FieldDefinition fd = (FieldDefinition)ComboUtils.SelectedTag(comboBoxFieldName);
                 IFieldProvider ifp = (IFieldProvider)ComboUtils.SelectedTag(comboBoxProviders);

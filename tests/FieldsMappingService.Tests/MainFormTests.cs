@@ -75,6 +75,18 @@ namespace FieldsMappingService.Tests
             Assert.Equal(expected, Rows());
             ShowForm();
             Assert.Equal(expected, Rows());
+
+            // A new field name of another type empties the mapping box: Change refuses and saves nothing.
+            string saved = File.ReadAllText(FieldMapFile);
+            bool refused = false;
+            Get<ListView>("listViewConfiguredFields").Items[1].Selected = true;
+            Choose(Get<ComboBox>("comboBoxFieldName"), "Amount");
+            Answer(box => { refused = true; box.DialogResult = DialogResult.OK; });
+            Get<Button>("buttonChange").PerformClick();
+
+            Assert.True(refused);
+            Assert.Equal(expected, Rows());
+            Assert.Equal(saved, File.ReadAllText(FieldMapFile));
         }
 
         [Fact]
