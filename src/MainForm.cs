@@ -146,7 +146,7 @@ namespace FieldsMappingService
             return result;
         }
 
-        private void SetProviderName(string id)
+        private void SelectProvider(string id)
         {
             foreach (ComboBoxItem item in comboBoxProviders.Items)
             {
@@ -279,16 +279,16 @@ namespace FieldsMappingService
                 // Order matters. Selecting the provider and then the source field each rebuild the
                 // mapping combo, so the destination is selected last or its selection would be
                 // cleared.
-                SetProviderName(fieldMap.ProviderId);
-                MapFieldNameToCombo(fieldMap.SourceField.FieldId, comboBoxFieldName);
-                MapFieldNameToCombo(fieldMap.DestinationField.FieldId, comboBoxMapping);
+                SelectProvider(fieldMap.ProviderId);
+                MapFieldIdToCombo(fieldMap.SourceField.FieldId, comboBoxFieldName);
+                MapFieldIdToCombo(fieldMap.DestinationField.FieldId, comboBoxMapping);
             }
         }
 
         /// <summary>
         /// Matches by FieldId, not by name. Leaves the selection as it is when no item matches.
         /// </summary>
-        private void MapFieldNameToCombo(string id, ComboBox combo)
+        private void MapFieldIdToCombo(string id, ComboBox combo)
         {
             foreach (ComboBoxItem item in combo.Items)
             {
