@@ -357,13 +357,13 @@ namespace FieldsMappingService
                 FieldMap fieldMap = (FieldMap)selected.Tag;
                 FieldDefinition fd = (FieldDefinition)ComboUtils.SelectedTag(comboBoxFieldName);
                 IFieldProvider ifp = (IFieldProvider)ComboUtils.SelectedTag(comboBoxProviders);
-                FieldDefinition fieldDef =  (FieldDefinition)ComboUtils.SelectedTag(comboBoxMapping);
+                FieldDefinition destFieldDef = (FieldDefinition)ComboUtils.SelectedTag(comboBoxMapping);
 
                 // The mapping is edited in place, so fieldMappings already holds the new values
                 // when it is saved.
                 fieldMap.SourceField = fd;
                 fieldMap.ProviderId = ifp.Id();
-                fieldMap.DestinationField = fieldDef;
+                fieldMap.DestinationField = destFieldDef;
 
                 fieldMapManager.SaveFieldItems(
                     Path.GetDirectoryName(Application.ExecutablePath) +
